@@ -1,0 +1,130 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+
+/// <summary>
+/// Index screen for level 2, with puzzles p11 to p20. questionimage needs at least 10 entries, in
+/// puzzle order.
+/// </summary>
+public class IndexController2 : MonoBehaviour
+{
+	
+	public GameObject[] questionimage;
+	public Slider Leve2Progress;
+	public static int level2score;
+	public Text solved;
+	public GameObject levelunlockreward;
+	
+	// Use this for initialization
+	void Awake ()
+	{
+	
+		// Loaded in Awake so Update can show this level's score from the first frame.
+		level2score=PlayerPrefs.GetInt("SCOREL2");
+		// A puzzle whose "p" key is 1 is solved, so its question image is hidden.
+		if(PlayerPrefs.GetInt("p11")==1)
+		{
+			questionimage[0].SetActive(false);
+		}
+		if(PlayerPrefs.GetInt("p12")==1)
+		{
+			questionimage[1].SetActive(false);
+		}
+		if(PlayerPrefs.GetInt("p13")==1)
+		{
+			questionimage[2].SetActive(false);
+		}
+		if(PlayerPrefs.GetInt("p14")==1)
+		{
+			questionimage[3].SetActive(false);
+		}
+		if(PlayerPrefs.GetInt("p15")==1)
+		{
+			questionimage[4].SetActive(false);
+		}
+		
+		if(PlayerPrefs.GetInt("p16")==1)
+		{
+			questionimage[5].SetActive(false);
+		}
+		if(PlayerPrefs.GetInt("p17")==1)
+		{
+			questionimage[6].SetActive(false);
+		}
+		if(PlayerPrefs.GetInt("p18")==1)
+		{
+			questionimage[7].SetActive(false);
+		}
+		if(PlayerPrefs.GetInt("p19")==1)
+		{
+			questionimage[8].SetActive(false);
+		}
+		if(PlayerPrefs.GetInt("p20")==1)
+		{
+			questionimage[9].SetActive(false);
+		}
+	
+
+	
+	}
+	
+	void Start()
+	{
+		// The thresholds rise by 7 up to 35, then by 5 up to 55, all checked against the global
+		// score. Each flag is saved immediately, so each reward appears only once across all index
+		// screens.
+		if(PlayerPrefs.GetInt("FIRSTREWARDDISPLAYL2")==0 && ScoreKeeper.score>=14)
+		{
+			levelunlockreward.SetActive(true);
+			PlayerPrefs.SetInt("FIRSTREWARDDISPLAYL2",1);
+		}
+		if(PlayerPrefs.GetInt("FIRSTREWARDDISPLAYL3")==0 && ScoreKeeper.score>=21)
+		{
+			levelunlockreward.SetActive(true);
+			PlayerPrefs.SetInt("FIRSTREWARDDISPLAYL3",1);
+		}
+		if(PlayerPrefs.GetInt("FIRSTREWARDDISPLAYL4")==0 && ScoreKeeper.score>=28)
+		{
+			levelunlockreward.SetActive(true);
+			PlayerPrefs.SetInt("FIRSTREWARDDISPLAYL4",1);
+		}
+		if(PlayerPrefs.GetInt("FIRSTREWARDDISPLAYL5")==0 && ScoreKeeper.score>=35)
+		{
+			levelunlockreward.SetActive(true);
+			PlayerPrefs.SetInt("FIRSTREWARDDISPLAYL5",1);
+		}
+		if(PlayerPrefs.GetInt("FIRSTREWARDDISPLAYL6")==0 && ScoreKeeper.score>=40)
+		{
+			levelunlockreward.SetActive(true);
+			PlayerPrefs.SetInt("FIRSTREWARDDISPLAYL6",1);
+		}
+		if(PlayerPrefs.GetInt("FIRSTREWARDDISPLAYL7")==0 && ScoreKeeper.score>=45)
+		{
+			levelunlockreward.SetActive(true);
+			PlayerPrefs.SetInt("FIRSTREWARDDISPLAYL7",1);
+		}
+		if(PlayerPrefs.GetInt("FIRSTREWARDDISPLAYL8")==0 && ScoreKeeper.score>=50)
+		{
+			levelunlockreward.SetActive(true);
+			PlayerPrefs.SetInt("FIRSTREWARDDISPLAYL8",1);
+		}
+		if(PlayerPrefs.GetInt("FIRSTREWARDDISPLAYL9")==0 && ScoreKeeper.score>=55)
+		{
+			levelunlockreward.SetActive(true);
+			PlayerPrefs.SetInt("FIRSTREWARDDISPLAYL9",1);
+		}
+	}
+	
+	void Update()
+	{
+		if(Input.GetKeyDown(KeyCode.Escape))
+		{
+			// Back returns to the level selector by scene name.
+			Application.LoadLevel("LevelSelector");
+		}
+		// Written every frame from the static score. The slider range should cover 0 to 10.
+		Leve2Progress.value=level2score;
+		solved.text=level2score.ToString();
+		
+	}
+}
