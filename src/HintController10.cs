@@ -233,7 +233,7 @@ public class HintController10 : MonoBehaviour {
 		if (Application.loadedLevel == 109) {
 			if (PlayerPrefs.GetInt ("P97CLICK1") == 0) {
 				if (HintController.hintcounter == HintController.maxHint) {
-					admanager.GetComponent<AdManager9> ().ShowAdForHint ();
+					admanager.GetComponent<AdManager10> ().ShowAdForHint ();
 				} else {
 					FinallyGiveHint ();
 					PlayerPrefs.SetInt ("P97CLICK1", 1);

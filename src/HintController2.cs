@@ -261,7 +261,7 @@ public class HintController2 : MonoBehaviour {
 		if (Application.loadedLevel == 23) {
 			if (PlayerPrefs.GetInt ("P19CLICK1") == 0) {
 				if (HintController.hintcounter == HintController.maxHint) {
-					admanager.GetComponent<AdManager> ().ShowAdForHint ();
+					admanager.GetComponent<AdManager2> ().ShowAdForHint ();
 				} else {
 					FinallyGiveHint ();
 					PlayerPrefs.SetInt ("P19CLICK1", 1);
@@ -276,7 +276,7 @@ public class HintController2 : MonoBehaviour {
 		if (Application.loadedLevel == 24) {
 			if (PlayerPrefs.GetInt ("P20CLICK1") == 0) {
 				if (HintController.hintcounter == HintController.maxHint) {
-					admanager.GetComponent<AdManager> ().ShowAdForHint ();
+					admanager.GetComponent<AdManager2> ().ShowAdForHint ();
 				} else {
 					FinallyGiveHint ();
 					PlayerPrefs.SetInt ("P20CLICK1", 1);

@@ -353,7 +353,7 @@ public class HintController9: MonoBehaviour
 			{
 				if(HintController.hintcounter==HintController.maxHint)
 				{	
-					admanager.GetComponent<AdManager8>().ShowAdForHint();
+					admanager.GetComponent<AdManager9>().ShowAdForHint();
 				}
 				else
 				{		
