@@ -209,9 +209,9 @@ public static class Player
 	{
 		if (type == typeof(Font))
 			return new Font(name);
-		if (type == typeof(GameObject))
-			return Find(name);
 		var o = Find(name);
+		if (type == typeof(GameObject))
+			return o;
 		return o.GetComponent(type) ?? o.AddComponent(type);
 	}
 
