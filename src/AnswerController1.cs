@@ -38,6 +38,7 @@ public class AnswerController1 : MonoBehaviour {
 			hint.SetActive(false);
 			answerPanel.SetActive (false);
 			Star.SetActive (true);
+			hintads.SetActive (false);
 			Skip.SetActive (false);
 			bulbwithoutads.SetActive (false);
 		}

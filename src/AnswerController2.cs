@@ -36,6 +36,7 @@ public class AnswerController2 : MonoBehaviour {
 			hint.SetActive(false);
 			answerPanel.SetActive (false);
 			Star.SetActive (true);
+			hintads.SetActive (false);
 			Skip.SetActive (false);
 			bulbwithoutads.SetActive (false);
 		}

@@ -34,6 +34,7 @@ public class Answercontroller10 : MonoBehaviour {
 			hint.SetActive(false);
 			answerPanel.SetActive (false);
 			Star.SetActive (true);
+			hintads.SetActive (false);
 			Skip.SetActive (false);
 			bulbwithoutads.SetActive (false);
 		}
@@ -95,6 +96,7 @@ public class Answercontroller10 : MonoBehaviour {
 			Star.SetActive (true);
 			Skip.SetActive (false);
 			hintads.SetActive (false);
+			bulbwithoutads.SetActive (false);
 		}
 		if (Application.loadedLevel == 111 && PlayerPrefs.GetInt("p99") == 1)
 		{

@@ -35,6 +35,7 @@ public class Answercontroller3 : MonoBehaviour {
 			hint.SetActive(false);
 			answerPanel.SetActive (false);
 			Star.SetActive (true);
+			hintads.SetActive (false);
 			Skip.SetActive (false);
 			bulbwithoutads.SetActive (false);
 		}
@@ -96,6 +97,7 @@ public class Answercontroller3 : MonoBehaviour {
 			Star.SetActive (true);
 			Skip.SetActive (false);
 			hintads.SetActive (false);
+			bulbwithoutads.SetActive (false);
 		}
 		if (Application.loadedLevel == 34 && PlayerPrefs.GetInt("p29") == 1)
 		{

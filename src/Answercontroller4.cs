@@ -58,6 +58,7 @@ public class Answercontroller4 : MonoBehaviour
             hint.SetActive(false);
             answerPanel.SetActive(false);
             Star.SetActive(true);
+            hintads.SetActive(false);
             Skip.SetActive(false);
             bulbwithoutads.SetActive(false);
         }
@@ -126,6 +127,7 @@ public class Answercontroller4 : MonoBehaviour
             Star.SetActive(true);
             Skip.SetActive(false);
             hintads.SetActive(false);
+            bulbwithoutads.SetActive(false);
         }
         //page39
         if (Application.loadedLevel == 45 && PlayerPrefs.GetInt("p39") == 1)

@@ -59,6 +59,7 @@ public class Answercontroller5 : MonoBehaviour
             hint.SetActive(false);
             answerPanel.SetActive(false);
             Star.SetActive(true);
+            hintads.SetActive(false);
             Skip.SetActive(false);
             bulbwithoutads.SetActive(false);
         }
@@ -128,6 +129,7 @@ public class Answercontroller5 : MonoBehaviour
             Star.SetActive(true);
             Skip.SetActive(false);
             hintads.SetActive(false);
+            bulbwithoutads.SetActive(false);
         }
         //page49
         if (Application.loadedLevel == 56 && PlayerPrefs.GetInt("p49") == 1)

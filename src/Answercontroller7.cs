@@ -59,6 +59,7 @@ public class Answercontroller7 : MonoBehaviour
             hint.SetActive(false);
             answerPanel.SetActive(false);
             Star.SetActive(true);
+            hintads.SetActive(false);
             Skip.SetActive(false);
             bulbwithoutads.SetActive(false);
         }
@@ -126,6 +127,7 @@ public class Answercontroller7 : MonoBehaviour
             Star.SetActive(true);
             Skip.SetActive(false);
             hintads.SetActive(false);
+            bulbwithoutads.SetActive(false);
         }
         //page69
         if (Application.loadedLevel == 78 && PlayerPrefs.GetInt("p69") == 1)

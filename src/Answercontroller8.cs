@@ -59,6 +59,7 @@ public class Answercontroller8 : MonoBehaviour
             hint.SetActive(false);
             answerPanel.SetActive(false);
             Star.SetActive(true);
+            hintads.SetActive(false);
             Skip.SetActive(false);
             bulbwithoutads.SetActive(false);
         }
@@ -126,6 +127,7 @@ public class Answercontroller8 : MonoBehaviour
             Star.SetActive(true);
             Skip.SetActive(false);
             hintads.SetActive(false);
+            bulbwithoutads.SetActive(false);
         }
         //page79
         if (Application.loadedLevel == 89 && PlayerPrefs.GetInt("p79") == 1)

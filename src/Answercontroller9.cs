@@ -59,6 +59,7 @@ public class Answercontroller9 : MonoBehaviour
             hint.SetActive(false);
             answerPanel.SetActive(false);
             Star.SetActive(true);
+            hintads.SetActive(false);
             Skip.SetActive(false);
             bulbwithoutads.SetActive(false);
         }
@@ -126,6 +127,7 @@ public class Answercontroller9 : MonoBehaviour
             Star.SetActive(true);
             Skip.SetActive(false);
             hintads.SetActive(false);
+            bulbwithoutads.SetActive(false);
         }
         //page89
         if (Application.loadedLevel == 100 && PlayerPrefs.GetInt("p89") == 1)
