@@ -137,7 +137,7 @@ public class AnswerChecker10 : MonoBehaviour {
 		
 		// The accepted spellings must match exactly after lowercasing; other spellings count as
 		// wrong.
-		if(answer.text.ToLower() == "jurrasic park" || answer.text.ToLower() == "jurrasic world" || answer.text.ToLower() == "jurrasic park " || answer.text.ToLower() == "jurrasic world ")
+		if(answer.text.ToLower() == "jurrasic park" || answer.text.ToLower() == "jurrasic world" || answer.text.ToLower() == "jurrasic park " || answer.text.ToLower() == "jurrasic world " || answer.text.ToLower() == "jurassic park" || answer.text.ToLower() == "jurassic park " || answer.text.ToLower() == "jurassic world" || answer.text.ToLower() == "jurassic world ")
 		{
 			answerPanel.SetActive(false);
 			hint.SetActive(false);

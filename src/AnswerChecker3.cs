@@ -242,7 +242,7 @@ public class AnswerChecker3 : MonoBehaviour // Level 3 Changable variables there
     }
     public void Check6()
     {
-        if (answer.text.ToLower() == "harry poter" || answer.text.ToLower() == "harry potter" || answer.text.ToLower() == "harry poter" || answer.text.ToLower() == "harry potter ")
+        if (answer.text.ToLower() == "harry poter" || answer.text.ToLower() == "harry potter" || answer.text.ToLower() == "harry poter " || answer.text.ToLower() == "harry potter ")
         {
             answerPanel.SetActive(false);
             hint.SetActive(false);

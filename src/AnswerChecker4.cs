@@ -90,7 +90,7 @@ public class AnswerChecker4 : MonoBehaviour
     /// </summary>
     public void Check1()
     {
-        if(answer.text.ToLower() == "willi wonka" || answer.text.ToLower() == "willi wonka and the chocolate factory" || answer.text.ToLower() == "willi wonka " || answer.text.ToLower() == "willi wonka and the chocolate factory ")
+        if(answer.text.ToLower() == "willi wonka" || answer.text.ToLower() == "willi wonka and the chocolate factory" || answer.text.ToLower() == "willi wonka " || answer.text.ToLower() == "willi wonka and the chocolate factory " || answer.text.ToLower() == "willy wonka" || answer.text.ToLower() == "willy wonka " || answer.text.ToLower() == "willy wonka and the chocolate factory" || answer.text.ToLower() == "willy wonka and the chocolate factory ")
         {
             // Setting the solved flag and both scores comes before hiding the UI, so the score
             // change happens together with the visual feedback.
@@ -348,7 +348,7 @@ public class AnswerChecker4 : MonoBehaviour
     }
     public void Check10()
     {
-        if (answer.text.ToLower() == "the shinning" || answer.text.ToLower() == "shinning" || answer.text.ToLower() == "the shinning " || answer.text.ToLower() == "shinning ")
+        if (answer.text.ToLower() == "the shinning" || answer.text.ToLower() == "shinning" || answer.text.ToLower() == "the shinning " || answer.text.ToLower() == "shinning " || answer.text.ToLower() == "the shining" || answer.text.ToLower() == "the shining " || answer.text.ToLower() == "shining" || answer.text.ToLower() == "shining ")
         {
             answerPanel.SetActive(false);
             hint.SetActive(false);

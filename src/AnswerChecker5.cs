@@ -201,7 +201,7 @@ public class AnswerChecker5 : MonoBehaviour
     {
         // Both the short title and the longer title are accepted, each exactly as spelled in the
         // list.
-        if (answer.text.ToLower() == "texas chainsaw" || answer.text.ToLower() == "texas chainsaw massacare" || answer.text.ToLower() == "texas chainsaw " || answer.text.ToLower() == "texas chainsaw massacare ")
+        if (answer.text.ToLower() == "texas chainsaw" || answer.text.ToLower() == "texas chainsaw massacare" || answer.text.ToLower() == "texas chainsaw " || answer.text.ToLower() == "texas chainsaw massacare " || answer.text.ToLower() == "texas chainsaw massacre" || answer.text.ToLower() == "texas chainsaw massacre ")
         {
             answerPanel.SetActive(false);
             hint.SetActive(false);

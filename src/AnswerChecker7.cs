@@ -102,7 +102,7 @@ public class AnswerChecker7 : MonoBehaviour {
 	public void Check2()
 	{
 		// Both spellings are accepted, each with at most one trailing space.
-		if(answer.text.ToLower()== "aladin" || answer.text.ToLower() == "alladin" || answer.text.ToLower()== "aladin " || answer.text.ToLower() == "alladin " ){			
+		if(answer.text.ToLower()== "aladin" || answer.text.ToLower() == "alladin" || answer.text.ToLower()== "aladin " || answer.text.ToLower() == "alladin " || answer.text.ToLower() == "aladdin" || answer.text.ToLower() == "aladdin " ){			
 			answerPanel.SetActive (false);
 			hint.SetActive (false);
 			ScoreKeeper.score=ScoreKeeper.score + 1;

@@ -138,7 +138,7 @@ public class AnswerChecker8 : MonoBehaviour
     public void Check2()
     {
 
-        if (answer.text.ToLower() == "the pirates of the carribean" || answer.text.ToLower() == "pirates of the carribean" || answer.text.ToLower() == "the pirates of the carribean " || answer.text.ToLower() == "pirates of the carribean ")
+        if (answer.text.ToLower() == "the pirates of the carribean" || answer.text.ToLower() == "pirates of the carribean" || answer.text.ToLower() == "the pirates of the carribean " || answer.text.ToLower() == "pirates of the carribean " || answer.text.ToLower() == "the pirates of the caribbean" || answer.text.ToLower() == "the pirates of the caribbean " || answer.text.ToLower() == "pirates of the caribbean" || answer.text.ToLower() == "pirates of the caribbean ")
         {
             answerPanel.SetActive(false);
             hint.SetActive(false);
@@ -227,7 +227,7 @@ public class AnswerChecker8 : MonoBehaviour
     public void Check5()
     {
 
-        if (answer.text.ToLower() == "the little mermaid" || answer.text.ToLower() == "little mermade" || answer.text.ToLower() == "the little mermaid " || answer.text.ToLower() == "little mermade ")
+        if (answer.text.ToLower() == "the little mermaid" || answer.text.ToLower() == "little mermade" || answer.text.ToLower() == "the little mermaid " || answer.text.ToLower() == "little mermade " || answer.text.ToLower() == "little mermaid" || answer.text.ToLower() == "little mermaid ")
         {
             answerPanel.SetActive(false);
             hint.SetActive(false);
@@ -257,7 +257,7 @@ public class AnswerChecker8 : MonoBehaviour
     public void Check6()
     {
 
-        if (answer.text.ToLower() == "kingsman" || answer.text.ToLower() == "kingsman the secret services" || answer.text.ToLower() == "kingsman " || answer.text.ToLower() == "kingsman the secret services ")
+        if (answer.text.ToLower() == "kingsman" || answer.text.ToLower() == "kingsman the secret services" || answer.text.ToLower() == "kingsman " || answer.text.ToLower() == "kingsman the secret services " || answer.text.ToLower() == "kingsman the secret service" || answer.text.ToLower() == "kingsman the secret service ")
         {
             answerPanel.SetActive(false);
             hint.SetActive(false);
@@ -318,7 +318,7 @@ public class AnswerChecker8 : MonoBehaviour
     public void Check8()
     {
 
-        if (answer.text.ToLower() == "aladin" || answer.text.ToLower() == "alladin" || answer.text.ToLower() == "aladin " || answer.text.ToLower() == "alladin ")
+        if (answer.text.ToLower() == "aladin" || answer.text.ToLower() == "alladin" || answer.text.ToLower() == "aladin " || answer.text.ToLower() == "alladin " || answer.text.ToLower() == "aladdin" || answer.text.ToLower() == "aladdin ")
         {
             answerPanel.SetActive(false);
             hint.SetActive(false);

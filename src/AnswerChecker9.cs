@@ -212,7 +212,7 @@ public class AnswerChecker9 : MonoBehaviour
     public void Check5()
     {
 
-        if (answer.text.ToLower() == "the little mermaid" || answer.text.ToLower() == "little mermade" || answer.text.ToLower() == "the little mermaid " || answer.text.ToLower() == "little mermade ")
+        if (answer.text.ToLower() == "the little mermaid" || answer.text.ToLower() == "little mermade" || answer.text.ToLower() == "the little mermaid " || answer.text.ToLower() == "little mermade " || answer.text.ToLower() == "little mermaid" || answer.text.ToLower() == "little mermaid ")
         {
             answerPanel.SetActive(false);
             hint.SetActive(false);

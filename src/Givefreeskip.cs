@@ -126,6 +126,15 @@ public class Givefreeskip : MonoBehaviour
             FreeSkipRewardPanel.SetActive(true);
             PlayerPrefs.SetInt("A9",1);
         }
+
+        //level 10
+        if (IndexController10.level10score == 10 && PlayerPrefs.GetInt("A10") == 0 )
+        {
+            skipcounter++;
+            PlayerPrefs.SetInt("FREESKIPCOUNTER",skipcounter);
+            FreeSkipRewardPanel.SetActive(true);
+            PlayerPrefs.SetInt("A10",1);
+        }
      
     }
 	

@@ -104,6 +104,24 @@ public class JobTests
 	}
 
 	[Theory]
+	[InlineData(4, 1, "Willy Wonka")]
+	[InlineData(4, 10, "the shining")]
+	[InlineData(5, 5, "texas chainsaw massacre")]
+	[InlineData(7, 2, "aladdin")]
+	[InlineData(8, 2, "pirates of the caribbean")]
+	[InlineData(8, 5, "little mermaid")]
+	[InlineData(8, 6, "kingsman the secret service")]
+	[InlineData(9, 5, "little mermaid")]
+	[InlineData(10, 2, "jurassic park")]
+	public void CorrectlySpelledTitleSolves(int level, int puzzle, string answer)
+	{
+		Begin();
+		Puzzle(level, puzzle);
+		Do("type " + answer, "click answerchecker Check" + puzzle);
+		Assert.Equal(1, PlayerPrefs.GetInt("p" + (level * 10 - 10 + puzzle)));
+	}
+
+	[Theory]
 	[InlineData(1)]
 	[InlineData(2)]
 	[InlineData(3)]
@@ -161,24 +179,24 @@ public class JobTests
 	}
 
 	[Theory]
-	[InlineData(1, 1)]
-	[InlineData(2, 1)]
-	[InlineData(3, 1)]
-	[InlineData(4, 1)]
-	[InlineData(5, 1)]
-	[InlineData(6, 1)]
-	[InlineData(7, 1)]
-	[InlineData(8, 1)]
-	[InlineData(9, 1)]
-	[InlineData(10, 0)]
-	public void FullLevelGrantsOneFreeSkipOnce(int level, int skips)
+	[InlineData(1)]
+	[InlineData(2)]
+	[InlineData(3)]
+	[InlineData(4)]
+	[InlineData(5)]
+	[InlineData(6)]
+	[InlineData(7)]
+	[InlineData(8)]
+	[InlineData(9)]
+	[InlineData(10)]
+	public void FullLevelGrantsOneFreeSkipOnce(int level)
 	{
 		Begin("SCOREL" + level + " int 10");
-		Assert.Equal(skips == 1, Shows(Go(Index(level)), "FreeSkipRewardPanel"));
-		Assert.Equal(skips, PlayerPrefs.GetInt("FREESKIPCOUNTER"));
+		Assert.True(Shows(Go(Index(level)), "FreeSkipRewardPanel"));
+		Assert.Equal(1, PlayerPrefs.GetInt("FREESKIPCOUNTER"));
 		Go("LevelSelector");
 		Assert.False(Shows(Go(Index(level)), "FreeSkipRewardPanel"));
-		Assert.Equal(skips, PlayerPrefs.GetInt("FREESKIPCOUNTER"));
+		Assert.Equal(1, PlayerPrefs.GetInt("FREESKIPCOUNTER"));
 	}
 
 	[Theory]

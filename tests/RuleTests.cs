@@ -11,7 +11,7 @@ public class RuleTests
 	[InlineData(1, "BATMAN BEGINS", "batman ", "batman  ")]
 	[InlineData(2, "TITANIC", "titanic ", " titanic")]
 	[InlineData(3, "Mad Max", "mad max fury road ", "mad max: fury road")]
-	[InlineData(4, "Willi Wonka", "willi wonka ", "willy wonka")]
+	[InlineData(4, "Willi Wonka", "willi wonka ", "willy wonk")]
 	[InlineData(5, "SpiderMan", "spider man ", "spider-man")]
 	[InlineData(6, "The Notebook", "notebook ", "the note book")]
 	[InlineData(7, "Bee Movie", "the bee movie ", "the bee movies")]
