@@ -41,19 +41,15 @@ public class AdManager2 : MonoBehaviour
 		switch (result) {
 		
 		case ShowResult.Finished:
-                    // The hint key uses an upper-case "P" and the suffix "CLICK1"; for example,
-                    // build index 6 gives "P2CLICK1".
-                    var finnum = Application.loadedLevel - 4;
-                    string s = "P" + finnum.ToString() + "CLICK1";
-			PlayerPrefs.SetInt (s, 1);
+			// The hint key uses an upper-case "P" and the suffix "CLICK1"; for example,
+			// build index 6 gives "P2CLICK1".
+			PlayerPrefs.SetInt ("P" + (Application.loadedLevel - 4).ToString () + "CLICK1", 1);
 			HintController.GetComponent<HintController2> ().FinallyGiveHint ();
 			break;	
 		// A skipped hint ad still stores the hint flag and gives the hint, the same as a finished
 		// one.
 		case ShowResult.Skipped:
-                    var skipnum = Application.loadedLevel - 4;
-                    string k = "P" + skipnum.ToString() + "CLICK1";
-			PlayerPrefs.SetInt (k, 1);
+			PlayerPrefs.SetInt ("P" + (Application.loadedLevel - 4).ToString () + "CLICK1", 1);
 			HintController.GetComponent<HintController2> ().FinallyGiveHint ();
 				break;
 		case ShowResult.Failed:
@@ -89,11 +85,9 @@ public class AdManager2 : MonoBehaviour
 			bulbwithoutads.SetActive (false);	
 			RewardPanel.SetActive (true);
 			RewardPanel.GetComponent<AudioSource> ().Play ();
-                    // The solved key is a lower-case "p" plus the number, such as "p2".
-                    // PlayerPrefs keys are case-sensitive, so it is separate from the hint key.
-                    var finnum = Application.loadedLevel - 4;
-                    string s = "p" + finnum.ToString();
-			PlayerPrefs.SetInt (s, 1);
+			// The solved key is a lower-case "p" plus the number, such as "p2".
+			// PlayerPrefs keys are case-sensitive, so it is separate from the hint key.
+			PlayerPrefs.SetInt ("p" + (Application.loadedLevel - 4).ToString (), 1);
 			ScoreKeeper.score++;
 			IndexController2.level2score++;
 			break;	
@@ -145,9 +139,7 @@ public class AdManager2 : MonoBehaviour
 		bulbwithoutads.SetActive (false);	
 		RewardPanel.SetActive (true);
 		RewardPanel.GetComponent<AudioSource> ().Play ();
-                var finnum = Application.loadedLevel - 4;
-                string s = "p" + finnum.ToString();
-		PlayerPrefs.SetInt (s, 1);
+		PlayerPrefs.SetInt ("p" + (Application.loadedLevel - 4).ToString (), 1);
 		ScoreKeeper.score++;
 		IndexController2.level2score++;
 		}

@@ -46,8 +46,7 @@ public class AdManager6 : MonoBehaviour
 
 				// Key example: in scene 20 this writes "P12CLICK1", marking that puzzle's hint as
 				// unlocked so the hint stays available later.
-				string hintad6 = "P" + (Application.loadedLevel-8).ToString() + "CLICK1";
-				PlayerPrefs.SetInt( hintad6, 1 );
+				PlayerPrefs.SetInt("P" + (Application.loadedLevel-8).ToString() + "CLICK1", 1);
 				HintController.GetComponent<HintController6>().FinallyGiveHint();
 
 			break;
@@ -56,8 +55,7 @@ public class AdManager6 : MonoBehaviour
 			// gives nothing.
 			case ShowResult.Skipped:
 
-				string hintad7 = "P" + (Application.loadedLevel-8).ToString() + "CLICK1";
-				PlayerPrefs.SetInt( hintad7, 1 );
+				PlayerPrefs.SetInt("P" + (Application.loadedLevel-8).ToString() + "CLICK1", 1);
 				HintController.GetComponent<HintController6>().FinallyGiveHint();
 			break;
 			
@@ -103,8 +101,7 @@ public class AdManager6 : MonoBehaviour
 
 			// Lowercase "p" plus the puzzle index marks the puzzle solved; the hint key above uses
 			// uppercase "P" and a suffix, so the two never collide.
-			string pp6 = "p" + (Application.loadedLevel-8).ToString();
-			PlayerPrefs.SetInt(pp6, 1);
+			PlayerPrefs.SetInt("p" + (Application.loadedLevel-8).ToString(), 1);
 			ScoreKeeper.score = ScoreKeeper.score +1;
 			IndexController6.level6score = IndexController6.level6score+1;
 			break;
@@ -169,8 +166,7 @@ public class AdManager6 : MonoBehaviour
 		RewardPanel.SetActive(true);
 		RewardPanel.GetComponent<AudioSource>().Play();
 		
-		string pp6 = "p" + (Application.loadedLevel-8).ToString();
-		PlayerPrefs.SetInt(pp6, 1);
+		PlayerPrefs.SetInt("p" + (Application.loadedLevel-8).ToString(), 1);
 		ScoreKeeper.score = ScoreKeeper.score +1;
 		IndexController6.level6score = IndexController6.level6score+1;
 	}

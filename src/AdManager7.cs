@@ -45,16 +45,14 @@ public class AdManager7 : MonoBehaviour
 		case ShowResult.Finished:
 
 			// Example: scene 30 writes "P21CLICK1", recording that puzzle's hint as unlocked.
-			string hintad9 = "P" + (Application.loadedLevel-9).ToString() + "CLICK1";
-			PlayerPrefs.SetInt( hintad9, 1 );
+			PlayerPrefs.SetInt("P" + (Application.loadedLevel-9).ToString() + "CLICK1", 1);
 			HintController.GetComponent<HintController7>().FinallyGiveHint();
 			break;
 			
 		// A skipped hint ad is treated as finished and still gives the hint.
 		case ShowResult.Skipped:
 			
-			string hintad10 = "P" + (Application.loadedLevel-9).ToString() + "CLICK1";
-			PlayerPrefs.SetInt( hintad10, 1 );
+			PlayerPrefs.SetInt("P" + (Application.loadedLevel-9).ToString() + "CLICK1", 1);
 			HintController.GetComponent<HintController7>().FinallyGiveHint();
 			break;
 			
@@ -98,8 +96,7 @@ public class AdManager7 : MonoBehaviour
 			RewardPanel.GetComponent<AudioSource>().Play();
 
 			// Lowercase "p" key marks the puzzle solved, separate from the uppercase hint key.
-			string pp7 = "p" + (Application.loadedLevel-9).ToString();
-			PlayerPrefs.SetInt(pp7, 1);
+			PlayerPrefs.SetInt("p" + (Application.loadedLevel-9).ToString(), 1);
 			ScoreKeeper.score = ScoreKeeper.score +1;
 			IndexController7.level7score = IndexController7.level7score+1;
 			break;
@@ -163,8 +160,7 @@ public class AdManager7 : MonoBehaviour
 		RewardPanel.SetActive(true);
 		RewardPanel.GetComponent<AudioSource>().Play();
 		
-		string pp7 = "p" + (Application.loadedLevel-9).ToString();
-		PlayerPrefs.SetInt(pp7, 1);
+		PlayerPrefs.SetInt("p" + (Application.loadedLevel-9).ToString(), 1);
 		ScoreKeeper.score = ScoreKeeper.score +1;
 		IndexController7.level7score = IndexController7.level7score+1;
 	}

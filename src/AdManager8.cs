@@ -45,16 +45,14 @@ public class AdManager8 : MonoBehaviour
 		case ShowResult.Finished:
 
 			// Example: scene 40 writes "P30CLICK1" to mark that hint as unlocked.
-			string hintad11 = "P" + (Application.loadedLevel-10).ToString() + "CLICK1";
-			PlayerPrefs.SetInt( hintad11, 1 );
+			PlayerPrefs.SetInt("P" + (Application.loadedLevel-10).ToString() + "CLICK1", 1);
 			HintController.GetComponent<HintController8>().FinallyGiveHint();
 			break;
 			
 		// A skipped hint ad still unlocks the hint.
 		case ShowResult.Skipped:
 			
-			string hintad12 = "P" + (Application.loadedLevel-10).ToString() + "CLICK1";
-			PlayerPrefs.SetInt( hintad12, 1 );
+			PlayerPrefs.SetInt("P" + (Application.loadedLevel-10).ToString() + "CLICK1", 1);
 			HintController.GetComponent<HintController8>().FinallyGiveHint();
 			break;
 			
@@ -100,8 +98,7 @@ public class AdManager8 : MonoBehaviour
 
 			// The solved flag uses a lowercase "p" key, distinct from the uppercase "P...CLICK1"
 			// hint key.
-			string pp8 = "p" + (Application.loadedLevel-10).ToString();
-			PlayerPrefs.SetInt(pp8, 1);
+			PlayerPrefs.SetInt("p" + (Application.loadedLevel-10).ToString(), 1);
 			ScoreKeeper.score = ScoreKeeper.score +1;
 			IndexController8.level8score = IndexController8.level8score+1;
 			break;
@@ -164,8 +161,7 @@ public class AdManager8 : MonoBehaviour
 		RewardPanel.SetActive(true);
 		RewardPanel.GetComponent<AudioSource>().Play();
 		
-		string pp8 = "p" + (Application.loadedLevel-10).ToString();
-		PlayerPrefs.SetInt(pp8, 1);
+		PlayerPrefs.SetInt("p" + (Application.loadedLevel-10).ToString(), 1);
 		ScoreKeeper.score = ScoreKeeper.score +1;
 		IndexController8.level8score = IndexController8.level8score+1;
 	}

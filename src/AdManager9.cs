@@ -44,16 +44,14 @@ public class AdManager9 : MonoBehaviour
 		case ShowResult.Finished:
 			
 			// Example: scene 50 writes "P39CLICK1", keeping that puzzle's hint unlocked.
-			string hintad13 = "P" + (Application.loadedLevel-11).ToString() + "CLICK1";
-			PlayerPrefs.SetInt( hintad13, 1 );
+			PlayerPrefs.SetInt("P" + (Application.loadedLevel-11).ToString() + "CLICK1", 1);
 			HintController.GetComponent<HintController9>().FinallyGiveHint();
 			break;
 			
 		// Skipping the hint ad still grants the hint, unlike skipping the skip ad.
 		case ShowResult.Skipped:
 			
-			string hintad14 = "P" + (Application.loadedLevel-11).ToString() + "CLICK1";
-			PlayerPrefs.SetInt( hintad14, 1 );
+			PlayerPrefs.SetInt("P" + (Application.loadedLevel-11).ToString() + "CLICK1", 1);
 			HintController.GetComponent<HintController9>().FinallyGiveHint();
 			break;
 			
@@ -98,8 +96,7 @@ public class AdManager9 : MonoBehaviour
 			RewardPanel.GetComponent<AudioSource>().Play();
 			
 			// The lowercase "p" solved flag is kept apart from the uppercase hint-unlock key.
-			string pp9 = "p" + (Application.loadedLevel-11).ToString();
-			PlayerPrefs.SetInt(pp9, 1);
+			PlayerPrefs.SetInt("p" + (Application.loadedLevel-11).ToString(), 1);
 			ScoreKeeper.score = ScoreKeeper.score +1;
 			IndexController9.level9score = IndexController9.level9score+1;
 			break;
@@ -162,8 +159,7 @@ public class AdManager9 : MonoBehaviour
 		RewardPanel.SetActive(true);
 		RewardPanel.GetComponent<AudioSource>().Play();
 		
-		string pp9 = "p" + (Application.loadedLevel-11).ToString();
-		PlayerPrefs.SetInt(pp9, 1);
+		PlayerPrefs.SetInt("p" + (Application.loadedLevel-11).ToString(), 1);
 		ScoreKeeper.score = ScoreKeeper.score +1;
 		IndexController9.level9score = IndexController9.level9score+1;
 	}
