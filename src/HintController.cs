@@ -31,8 +31,8 @@ public class HintController : MonoBehaviour {
 
 	public GameObject hintads;
 
-	string prefsconstant;
-	string prefsconstant1;
+	string solvedKey;
+	string hintKey;
 
 	void Awake()
 	{
@@ -95,19 +95,19 @@ public class HintController : MonoBehaviour {
 	
 		// Builds the keys for this scene: index 4 gives "p1" and "P1CLICK1". The key case differs:
 		// "p" for the first, "P" for the second.
-		prefsconstant = "p" + (Application.loadedLevel - 3).ToString ();
-		prefsconstant1 = "P" + (Application.loadedLevel - 3).ToString () + "CLICK1";
+		solvedKey = "p" + (Application.loadedLevel - 3).ToString ();
+		hintKey = "P" + (Application.loadedLevel - 3).ToString () + "CLICK1";
 		
 		hintcounter = PlayerPrefs.GetInt ("HINTCOUNTER");
 
 		// With the pool used up and this level not yet charged, the ad button is offered. If the
 		// level was already charged, the free button stays.
-		if (hintcounter == maxHint && PlayerPrefs.GetInt (prefsconstant) != 1 && PlayerPrefs.GetInt (prefsconstant1) != 1) {
+		if (hintcounter == maxHint && PlayerPrefs.GetInt (solvedKey) != 1 && PlayerPrefs.GetInt (hintKey) != 1) {
 			hintButtonWhite.SetActive (false);
 			hintads.SetActive (true);
 		}
 
-		if (hintcounter == maxHint && PlayerPrefs.GetInt (prefsconstant) != 1 && PlayerPrefs.GetInt (prefsconstant1) == 1) {
+		if (hintcounter == maxHint && PlayerPrefs.GetInt (solvedKey) != 1 && PlayerPrefs.GetInt (hintKey) == 1) {
 			hintButtonWhite.SetActive (false);
 			hintads.SetActive (false);
 			hintwithoutads.SetActive (true);
@@ -130,7 +130,7 @@ public class HintController : MonoBehaviour {
 		text.text = (maxHint - hintcounter).ToString ();
 
 		// Switches to the ad button as soon as the last hint is spent during play.
-		if (hintcounter == maxHint && PlayerPrefs.GetInt (prefsconstant) != 1 && PlayerPrefs.GetInt (prefsconstant1) != 1) {
+		if (hintcounter == maxHint && PlayerPrefs.GetInt (solvedKey) != 1 && PlayerPrefs.GetInt (hintKey) != 1) {
 			hintButtonWhite.SetActive (false);
 			hintads.SetActive (true);
 

@@ -10,8 +10,8 @@ public class HintController10 : MonoBehaviour {
 	public GameObject hintwithoutads;
 	public GameObject hintads;
 	public Text text;
-	string prefsconstant;
-	string prefsconstant1;
+	string solvedKey;
+	string hintKey;
 	// Use this for initialization
 	void Awake () {
 		// Each scene index maps to one click key; a value of 1 means this level's hint was
@@ -77,12 +77,12 @@ public class HintController10 : MonoBehaviour {
 			}
 		}
 
-		// prefsconstant is only read here, never written, so its value comes from elsewhere; a
+		// The solvedKey flag is only read here, never written, so its value comes from elsewhere; a
 		// level counts as open only when both keys are not 1.
-		prefsconstant = "p" + (Application.loadedLevel-12).ToString ();
+		solvedKey = "p" + (Application.loadedLevel-12).ToString ();
 		// The key name is built from the scene index minus 12, so scene 103 reads "p91" and
 		// "P91CLICK1", matching the per-level keys checked above.
-		prefsconstant1 = "P" + (Application.loadedLevel-12).ToString () + "CLICK1";
+		hintKey = "P" + (Application.loadedLevel-12).ToString () + "CLICK1";
 		// The shared count of hints spent is persisted under "HINTCOUNTER" and reloaded into the
 		// static field, so every hint controller starts from the same value.
 		HintController.hintcounter =  PlayerPrefs.GetInt ("HINTCOUNTER");
@@ -90,7 +90,7 @@ public class HintController10 : MonoBehaviour {
 		{
 			// With the allowance spent and this level not yet unlocked, the white button gives way
 			// to the ad button.
-			if (PlayerPrefs.GetInt (prefsconstant) != 1 && PlayerPrefs.GetInt (prefsconstant1) != 1) {
+			if (PlayerPrefs.GetInt (solvedKey) != 1 && PlayerPrefs.GetInt (hintKey) != 1) {
 				hintButtonWhite.SetActive (false);
 				hintads.SetActive (true);
 			}
@@ -99,7 +99,7 @@ public class HintController10 : MonoBehaviour {
 		// and the plain hint button shown, so an unlocked hint never costs an ad.
 		if (HintController.hintcounter == HintController.maxHint)
 		{
-			if (PlayerPrefs.GetInt (prefsconstant) != 1 && PlayerPrefs.GetInt (prefsconstant1) == 1) {
+			if (PlayerPrefs.GetInt (solvedKey) != 1 && PlayerPrefs.GetInt (hintKey) == 1) {
 				hintButtonWhite.SetActive (false);
 				hintads.SetActive (false);
 				hintwithoutads.SetActive (true);
@@ -122,7 +122,7 @@ public class HintController10 : MonoBehaviour {
 		// Once the count reaches the maximum, any level still locked switches to the ad button
 		// without a scene reload.
 		if (HintController.maxHint == HintController.hintcounter) {
-			if (PlayerPrefs.GetInt (prefsconstant) != 1 && PlayerPrefs.GetInt (prefsconstant1) != 1) {
+			if (PlayerPrefs.GetInt (solvedKey) != 1 && PlayerPrefs.GetInt (hintKey) != 1) {
 				hintButtonWhite.SetActive (false);
 				hintads.SetActive (true);
 			}

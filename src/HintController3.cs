@@ -26,9 +26,9 @@ public class HintController3 : MonoBehaviour
 
 	public Text question;
 
-	private string prefsconstant;
+	private string solvedKey;
 
-	private string prefsconstant1;
+	private string hintKey;
 
 	private void Awake()
 	{
@@ -90,21 +90,21 @@ public class HintController3 : MonoBehaviour
 		// Per-level keys come from the scene index minus 5, for example scene 26 gives "p21" and
 		// "P21CLICK1". This offset has to match the literal keys used in GiveHint, or the flags
 		// read here and the flags written there will not line up.
-		this.prefsconstant = "p" + (Application.loadedLevel - 5).ToString();
-		this.prefsconstant1 = "P" + (Application.loadedLevel - 5).ToString() + "CLICK1";
+		this.solvedKey = "p" + (Application.loadedLevel - 5).ToString();
+		this.hintKey = "P" + (Application.loadedLevel - 5).ToString() + "CLICK1";
 		// Read the allowance again on each load, because another level or controller may have
 		// spent some of it.
 		HintController.hintcounter = PlayerPrefs.GetInt("HINTCOUNTER");
 		// When the allowance is used up and this level has neither key set, the ad button replaces
 		// the free button.
-		if (HintController.hintcounter == HintController.maxHint && PlayerPrefs.GetInt(this.prefsconstant) != 1 && PlayerPrefs.GetInt(this.prefsconstant1) != 1)
+		if (HintController.hintcounter == HintController.maxHint && PlayerPrefs.GetInt(this.solvedKey) != 1 && PlayerPrefs.GetInt(this.hintKey) != 1)
 		{
 			this.hintButtonWhite.SetActive(false);
 			this.hintads.SetActive(true);
 		}
 		// When the allowance is used up but this level already took its hint, the ad stays hidden
 		// so a repeat view costs nothing.
-		if (HintController.hintcounter == HintController.maxHint && PlayerPrefs.GetInt(this.prefsconstant) != 1 && PlayerPrefs.GetInt(this.prefsconstant1) == 1)
+		if (HintController.hintcounter == HintController.maxHint && PlayerPrefs.GetInt(this.solvedKey) != 1 && PlayerPrefs.GetInt(this.hintKey) == 1)
 		{
 			this.hintButtonWhite.SetActive(false);
 			this.hintads.SetActive(false);
@@ -124,7 +124,7 @@ public class HintController3 : MonoBehaviour
 		base.gameObject.GetComponent<AudioSource>().volume = PlayerPrefs.GetFloat("Volume");
 		HintController.hintcounter = PlayerPrefs.GetInt("HINTCOUNTER");
 		this.text.text = (HintController.maxHint - HintController.hintcounter).ToString();
-		if (HintController.maxHint == HintController.hintcounter && PlayerPrefs.GetInt(this.prefsconstant) != 1 && PlayerPrefs.GetInt(this.prefsconstant1) != 1)
+		if (HintController.maxHint == HintController.hintcounter && PlayerPrefs.GetInt(this.solvedKey) != 1 && PlayerPrefs.GetInt(this.hintKey) != 1)
 		{
 			this.hintButtonWhite.SetActive(false);
 			this.hintads.SetActive(true);

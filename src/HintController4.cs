@@ -26,9 +26,9 @@ public class HintController4 : MonoBehaviour
 
 	public Text question;
 
-	private string prefsconstant;
+	private string solvedKey;
 
-	private string prefsconstant1;
+	private string hintKey;
 
 	private void Awake()
 	{
@@ -88,20 +88,20 @@ public class HintController4 : MonoBehaviour
 		}
 		// The offset here is 6, not 5, for example scene 37 gives "p31" and "P31CLICK1". It must
 		// match the literal keys in GiveHint.
-		this.prefsconstant = "p" + (Application.loadedLevel - 6).ToString();
-		this.prefsconstant1 = "P" + (Application.loadedLevel - 6).ToString() + "CLICK1";
+		this.solvedKey = "p" + (Application.loadedLevel - 6).ToString();
+		this.hintKey = "P" + (Application.loadedLevel - 6).ToString() + "CLICK1";
 		// Reload the shared allowance, since the other group's controller may have changed it.
 		HintController.hintcounter = PlayerPrefs.GetInt("HINTCOUNTER");
 		// When the allowance is used up and this level is not unlocked, the ad button is shown in
 		// place of the free button.
-		if (HintController.hintcounter == HintController.maxHint && PlayerPrefs.GetInt(this.prefsconstant) != 1 && PlayerPrefs.GetInt(this.prefsconstant1) != 1)
+		if (HintController.hintcounter == HintController.maxHint && PlayerPrefs.GetInt(this.solvedKey) != 1 && PlayerPrefs.GetInt(this.hintKey) != 1)
 		{
 			this.hintButtonWhite.SetActive(false);
 			this.hintads.SetActive(true);
 		}
 		// When the allowance is used up but this level's hint was already taken, the hint is
 		// reopened with no ad.
-		if (HintController.hintcounter == HintController.maxHint && PlayerPrefs.GetInt(this.prefsconstant) != 1 && PlayerPrefs.GetInt(this.prefsconstant1) == 1)
+		if (HintController.hintcounter == HintController.maxHint && PlayerPrefs.GetInt(this.solvedKey) != 1 && PlayerPrefs.GetInt(this.hintKey) == 1)
 		{
 			this.hintButtonWhite.SetActive(false);
 			this.hintads.SetActive(false);
@@ -120,7 +120,7 @@ public class HintController4 : MonoBehaviour
 		base.gameObject.GetComponent<AudioSource>().volume = PlayerPrefs.GetFloat("Volume");
 		HintController.hintcounter = PlayerPrefs.GetInt("HINTCOUNTER");
 		this.text.text = (HintController.maxHint - HintController.hintcounter).ToString();
-		if (HintController.maxHint == HintController.hintcounter && PlayerPrefs.GetInt(this.prefsconstant) != 1 && PlayerPrefs.GetInt(this.prefsconstant1) != 1)
+		if (HintController.maxHint == HintController.hintcounter && PlayerPrefs.GetInt(this.solvedKey) != 1 && PlayerPrefs.GetInt(this.hintKey) != 1)
 		{
 			this.hintButtonWhite.SetActive(false);
 			this.hintads.SetActive(true);

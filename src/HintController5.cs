@@ -11,8 +11,8 @@ public class HintController5 : MonoBehaviour {
 	public GameObject hintads;
 	public Text text;
 
-	string prefsconstant;
-	string prefsconstant1;
+	string solvedKey;
+	string hintKey;
 	void Awake()
 	
 	{
@@ -112,9 +112,9 @@ public class HintController5 : MonoBehaviour {
 		// The level key is the scene index minus 7, so scene 48 gives "p41" and "P41CLICK1",
 		// matching the hard-coded keys in the branches above. Changing the offset breaks that
 		// match for scenes 48 to 57.
-		prefsconstant="p"+(Application.loadedLevel-7).ToString();
+		solvedKey="p"+(Application.loadedLevel-7).ToString();
 		
-		prefsconstant1="P"+(Application.loadedLevel-7).ToString()+"CLICK1";
+		hintKey="P"+(Application.loadedLevel-7).ToString()+"CLICK1";
 		
 		// The shared counter is read from prefs on every load, so hints used in any level count
 		// against the same pool.
@@ -123,7 +123,7 @@ public class HintController5 : MonoBehaviour {
 		// The ad button appears only when the shared pool is spent and neither key marks this
 		// level as opened. A level already opened skips the ad path, so an unlocked hint stays
 		// free.
-		if (HintController.hintcounter==HintController.maxHint&&PlayerPrefs.GetInt(prefsconstant)!=1 && PlayerPrefs.GetInt(prefsconstant1) != 1 )
+		if (HintController.hintcounter==HintController.maxHint&&PlayerPrefs.GetInt(solvedKey)!=1 && PlayerPrefs.GetInt(hintKey) != 1 )
 		{
 			hintButtonWhite.SetActive(false);
 			hintads.SetActive(true);
@@ -131,7 +131,7 @@ public class HintController5 : MonoBehaviour {
 		
 		// Pool spent but this level already unlocked: the ad button is hidden and the free button
 		// is shown instead.
-		if (HintController.hintcounter == HintController.maxHint && PlayerPrefs.GetInt(prefsconstant) != 1 && PlayerPrefs.GetInt(prefsconstant1) == 1)
+		if (HintController.hintcounter == HintController.maxHint && PlayerPrefs.GetInt(solvedKey) != 1 && PlayerPrefs.GetInt(hintKey) == 1)
 		{
 			hintButtonWhite.SetActive(false);
 			hintads.SetActive(false);
@@ -156,7 +156,7 @@ public class HintController5 : MonoBehaviour {
 		text.text = (HintController.maxHint - HintController.hintcounter).ToString();
 		// Only the ad button is turned on here, never off. Leaving the ad state therefore depends
 		// on FinallyGiveHint or the method below.
-		if (HintController.maxHint==HintController.hintcounter&&PlayerPrefs.GetInt(prefsconstant)!=1 && PlayerPrefs.GetInt(prefsconstant1) != 1)
+		if (HintController.maxHint==HintController.hintcounter&&PlayerPrefs.GetInt(solvedKey)!=1 && PlayerPrefs.GetInt(hintKey) != 1)
 		{
 			hintButtonWhite.SetActive(false);
 			hintads.SetActive(true);

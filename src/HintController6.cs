@@ -11,8 +11,8 @@ public class HintController6 : MonoBehaviour {
 	public GameObject hintads;
 	public Text text;
 	
-	string prefsconstant;
-	string prefsconstant1;
+	string solvedKey;
+	string hintKey;
 	void Awake()
 		
 	{
@@ -112,9 +112,9 @@ public class HintController6 : MonoBehaviour {
 		// The level key is the scene index minus 8, so scene 59 gives "p51" and "P51CLICK1",
 		// matching the hard-coded keys for scenes 59 to 68. The offset differs from the scene 48
 		// to 57 range and must stay tied to these branches.
-		prefsconstant="p"+(Application.loadedLevel-8).ToString();
+		solvedKey="p"+(Application.loadedLevel-8).ToString();
 		
-		prefsconstant1="P"+(Application.loadedLevel-8).ToString()+"CLICK1";
+		hintKey="P"+(Application.loadedLevel-8).ToString()+"CLICK1";
 		
 		// The shared pool counter is the same static and prefs key used by the other hint ranges,
 		// so all ranges draw from one pool.
@@ -122,7 +122,7 @@ public class HintController6 : MonoBehaviour {
 		
 		// The ad button shows only when the pool is used up and this level has no unlock mark
 		// under either key.
-		if (HintController.hintcounter==HintController.maxHint&&PlayerPrefs.GetInt(prefsconstant)!=1 && PlayerPrefs.GetInt(prefsconstant1) != 1 )
+		if (HintController.hintcounter==HintController.maxHint&&PlayerPrefs.GetInt(solvedKey)!=1 && PlayerPrefs.GetInt(hintKey) != 1 )
 		{
 			hintButtonWhite.SetActive(false);
 			hintads.SetActive(true);
@@ -130,7 +130,7 @@ public class HintController6 : MonoBehaviour {
 		
 		// Pool used up but this level already unlocked: the free button is kept and the ad button
 		// is hidden, so the hint does not need another ad.
-		if (HintController.hintcounter == HintController.maxHint && PlayerPrefs.GetInt(prefsconstant) != 1 && PlayerPrefs.GetInt(prefsconstant1) == 1)
+		if (HintController.hintcounter == HintController.maxHint && PlayerPrefs.GetInt(solvedKey) != 1 && PlayerPrefs.GetInt(hintKey) == 1)
 		{
 			hintButtonWhite.SetActive(false);
 			hintads.SetActive(false);
@@ -153,7 +153,7 @@ public class HintController6 : MonoBehaviour {
 		gameObject.GetComponent<AudioSource>().volume = PlayerPrefs.GetFloat("Volume");
 		HintController.hintcounter=PlayerPrefs.GetInt("HINTCOUNTER");
 		text.text = (HintController.maxHint - HintController.hintcounter).ToString();
-		if (HintController.maxHint==HintController.hintcounter&&PlayerPrefs.GetInt(prefsconstant)!=1 && PlayerPrefs.GetInt(prefsconstant1) != 1)
+		if (HintController.maxHint==HintController.hintcounter&&PlayerPrefs.GetInt(solvedKey)!=1 && PlayerPrefs.GetInt(hintKey) != 1)
 		{
 			hintButtonWhite.SetActive(false);
 			hintads.SetActive(true);

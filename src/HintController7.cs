@@ -17,8 +17,8 @@ public class HintController7 : MonoBehaviour
     /// Level-derived keys built in Awake. They are read again every frame by Update, so they must
     /// be set before the first Update runs.
     /// </summary>
-    string prefsconstant;
-    string prefsconstant1;
+    string solvedKey;
+    string hintKey;
     /// <summary>
     /// Restores the button state from saved prefs when the scene loads. A hint already unlocked
     /// here swaps the white button for the free one.
@@ -85,16 +85,16 @@ public class HintController7 : MonoBehaviour
         }
 
         // The offset 9 maps scene 70 to "p61" and "P61CLICK1", and scene 79 to "p70" and
-        // "P70CLICK1". prefsconstant1 is the same flag the blocks above test by name.
-        prefsconstant = "p" + (Application.loadedLevel - 9).ToString();
-        prefsconstant1 = "P" + (Application.loadedLevel - 9).ToString() + "CLICK1";
+        // "P70CLICK1". hintKey is the same flag the blocks above test by name.
+        solvedKey = "p" + (Application.loadedLevel - 9).ToString();
+        hintKey = "P" + (Application.loadedLevel - 9).ToString() + "CLICK1";
         // Reloads the shared counter from disk, because another scene may have spent hints since
         // the static field was last set.
         HintController.hintcounter = PlayerPrefs.GetInt("HINTCOUNTER");
 
         // The supply is exhausted and neither key is 1 for this scene, so the hint can only be
         // reached through an advert.
-        if (HintController.hintcounter == HintController.maxHint && (PlayerPrefs.GetInt(prefsconstant)) != 1 && (PlayerPrefs.GetInt(prefsconstant1)) != 1)
+        if (HintController.hintcounter == HintController.maxHint && (PlayerPrefs.GetInt(solvedKey)) != 1 && (PlayerPrefs.GetInt(hintKey)) != 1)
         {
             hintButtonWhite.SetActive(false);
             hintads.SetActive(true);
@@ -103,7 +103,7 @@ public class HintController7 : MonoBehaviour
 
         // The supply is exhausted but this scene's click flag is already 1, so the ad button stays
         // hidden and the free button is shown.
-        if (HintController.hintcounter == HintController.maxHint && (PlayerPrefs.GetInt(prefsconstant)) != 1 && (PlayerPrefs.GetInt(prefsconstant1)) == 1)
+        if (HintController.hintcounter == HintController.maxHint && (PlayerPrefs.GetInt(solvedKey)) != 1 && (PlayerPrefs.GetInt(hintKey)) == 1)
         {
             hintButtonWhite.SetActive(false);
             hintads.SetActive(false);
@@ -126,7 +126,7 @@ public class HintController7 : MonoBehaviour
         text.text = (HintController.maxHint - HintController.hintcounter).ToString();
         // Repeats the exhausted-supply check from Awake. The ad button appears as soon as the last
         // hint is spent while this scene's hint is still locked.
-        if (HintController.maxHint == HintController.hintcounter && (PlayerPrefs.GetInt(prefsconstant)) != 1 && (PlayerPrefs.GetInt(prefsconstant1)) != 1)
+        if (HintController.maxHint == HintController.hintcounter && (PlayerPrefs.GetInt(solvedKey)) != 1 && (PlayerPrefs.GetInt(hintKey)) != 1)
         {
             hintButtonWhite.SetActive(false);
             hintads.SetActive(true);
@@ -140,7 +140,7 @@ public class HintController7 : MonoBehaviour
     public void GiveHint()
     {
         // Only the branch for the current scene runs. The flag name is hard-coded per scene and
-        // matches prefsconstant1.
+        // matches hintKey.
         if (Application.loadedLevel == 70)
         {
             if (PlayerPrefs.GetInt("P61CLICK1") == 0)

@@ -17,8 +17,8 @@ public class HintController8 : MonoBehaviour
     /// Level-derived keys built in Awake. Update reads them every frame, so Awake must set them
     /// first.
     /// </summary>
-    string prefsconstant;
-    string prefsconstant1;
+    string solvedKey;
+    string hintKey;
     /// <summary>
     /// Restores the button state from saved prefs when the scene loads. An unlocked hint shows the
     /// free button in place of the white one.
@@ -86,15 +86,15 @@ public class HintController8 : MonoBehaviour
 
         // The offset 10 maps scene 81 to "p71" and "P71CLICK1", and scene 90 to "p80" and
         // "P80CLICK1".
-        prefsconstant = "p" + (Application.loadedLevel - 10).ToString();
-        prefsconstant1 = "P" + (Application.loadedLevel - 10).ToString() + "CLICK1";
+        solvedKey = "p" + (Application.loadedLevel - 10).ToString();
+        hintKey = "P" + (Application.loadedLevel - 10).ToString() + "CLICK1";
         // Reloads the shared counter, because hints may have been spent in earlier scenes,
         // including the 70 to 79 group.
         HintController.hintcounter = PlayerPrefs.GetInt("HINTCOUNTER");
 
         // The supply is exhausted and both keys are unset for this scene, so the advert button
         // replaces the white button.
-        if (HintController.hintcounter == HintController.maxHint && (PlayerPrefs.GetInt(prefsconstant)) != 1 && (PlayerPrefs.GetInt(prefsconstant1)) != 1)
+        if (HintController.hintcounter == HintController.maxHint && (PlayerPrefs.GetInt(solvedKey)) != 1 && (PlayerPrefs.GetInt(hintKey)) != 1)
         {
             hintButtonWhite.SetActive(false);
             hintads.SetActive(true);
@@ -103,7 +103,7 @@ public class HintController8 : MonoBehaviour
 
         // The supply is exhausted, but this scene's hint was already unlocked, so the free button
         // is shown instead of the ad button.
-        if (HintController.hintcounter == HintController.maxHint && (PlayerPrefs.GetInt(prefsconstant)) != 1 && (PlayerPrefs.GetInt(prefsconstant1)) == 1)
+        if (HintController.hintcounter == HintController.maxHint && (PlayerPrefs.GetInt(solvedKey)) != 1 && (PlayerPrefs.GetInt(hintKey)) == 1)
         {
             hintButtonWhite.SetActive(false);
             hintads.SetActive(false);
@@ -124,7 +124,7 @@ public class HintController8 : MonoBehaviour
         text.text = (HintController.maxHint - HintController.hintcounter).ToString();
         // Same condition as the first check in Awake, so the two must be kept in step if the
         // unlock rules change.
-        if (HintController.maxHint == HintController.hintcounter && (PlayerPrefs.GetInt(prefsconstant)) != 1 && (PlayerPrefs.GetInt(prefsconstant1)) != 1)
+        if (HintController.maxHint == HintController.hintcounter && (PlayerPrefs.GetInt(solvedKey)) != 1 && (PlayerPrefs.GetInt(hintKey)) != 1)
         {
             hintButtonWhite.SetActive(false);
             hintads.SetActive(true);
@@ -137,7 +137,7 @@ public class HintController8 : MonoBehaviour
     /// </summary>
     public void GiveHint()
     {
-        // The flag name here must match the one prefsconstant1 builds for scene 81.
+        // The flag name here must match the one hintKey builds for scene 81.
         if (Application.loadedLevel == 81)
         {
             if (PlayerPrefs.GetInt("P71CLICK1") == 0)

@@ -15,8 +15,8 @@ public class HintController9: MonoBehaviour
 	public GameObject hintwithoutads;
 	public GameObject hintads;
 	public Text text;
-	string prefsconstant;
-	string prefsconstant1;
+	string solvedKey;
+	string hintKey;
 	
 	// Use this for initialization
 	void Awake () {
@@ -77,14 +77,14 @@ public class HintController9: MonoBehaviour
 		// The puzzle number is the scene index minus 11. For example, scene 95 gives the keys
 		// "p84" (solved) and "P84CLICK1" (hint already taken). This offset must match the explicit
 		// scene and key pairs above and in GiveHint.
-		prefsconstant=("p"+(Application.loadedLevel-11)).ToString();
-		prefsconstant1=("P"+(Application.loadedLevel-11)).ToString()+"CLICK1";
+		solvedKey="p"+(Application.loadedLevel-11).ToString();
+		hintKey="P"+(Application.loadedLevel-11).ToString()+"CLICK1";
 		
 		HintController.hintcounter=PlayerPrefs.GetInt("HINTCOUNTER");
 		
 		// The pool is empty, the puzzle is unsolved and no hint has been taken on it yet, so the
 		// only way forward is the ad button.
-		if(HintController.hintcounter==HintController.maxHint && PlayerPrefs.GetInt(prefsconstant)!=1 && PlayerPrefs.GetInt(prefsconstant1)!=1)
+		if(HintController.hintcounter==HintController.maxHint && PlayerPrefs.GetInt(solvedKey)!=1 && PlayerPrefs.GetInt(hintKey)!=1)
 		{
 			hintButtonWhite.SetActive(false);
 			hintads.SetActive(true);
@@ -93,7 +93,7 @@ public class HintController9: MonoBehaviour
 		
 		// The pool is empty, but this puzzle's hint was already paid for, so it stays free to
 		// reopen without an ad.
-		if(HintController.hintcounter==HintController.maxHint && PlayerPrefs.GetInt(prefsconstant)!=1 && PlayerPrefs.GetInt(prefsconstant1)==1)
+		if(HintController.hintcounter==HintController.maxHint && PlayerPrefs.GetInt(solvedKey)!=1 && PlayerPrefs.GetInt(hintKey)==1)
 		{
 			hintButtonWhite.SetActive(false);
 			hintads.SetActive(false);
@@ -113,7 +113,7 @@ public class HintController9: MonoBehaviour
 
 		// If the pool runs out while this scene is open, the white button switches to the ad
 		// button. The scene does not have to be reloaded.
-		if(HintController.maxHint==HintController.hintcounter && PlayerPrefs.GetInt(prefsconstant)!=1 && PlayerPrefs.GetInt(prefsconstant1)!=1)
+		if(HintController.maxHint==HintController.hintcounter && PlayerPrefs.GetInt(solvedKey)!=1 && PlayerPrefs.GetInt(hintKey)!=1)
 		{
 			hintButtonWhite.SetActive(false);
 			hintads.SetActive(true);
